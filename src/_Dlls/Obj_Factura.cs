@@ -309,14 +309,14 @@ namespace Obj_Compras
         public void verificaPeriodo()
         {
             Util.S_Fechas funciones = new Util.S_Fechas();
-            if (DateTime.Parse("01-" + this.mes_contable + "-" + this.anio_contable) < funciones.getPrimerDiadelMes(DateTime.Parse(this.fecha_factura))) { throw new Util.S_Excepcion("E", "El periodo contable no puede ser anterior a la fecha de la factura."); }
-            else if(funciones.getPrimerDiadelMes(DateTime.Parse("01-" + this.mes_contable + "-" + this.anio_contable)) > funciones.getPrimerDiadelMes(DateTime.Parse(this.fecha_factura)).AddMonths(2)) { new Util.S_Excepcion("A", "Esta factura es antigua, el IVA no se podrá usar en el periodo contable especificado."); }           
+            if (DateTime.Parse("01-" + this.mes_contable + "-" + this.anio_contable) < funciones.getPrimerDiadelMes(DateTime.Parse(this.fecha_factura))) { throw new S_ComprasExcepcion("E", "El periodo contable no puede ser anterior a la fecha de la factura."); }
+            else if(funciones.getPrimerDiadelMes(DateTime.Parse("01-" + this.mes_contable + "-" + this.anio_contable)) > funciones.getPrimerDiadelMes(DateTime.Parse(this.fecha_factura)).AddMonths(2)) { new S_ComprasExcepcion("A", "Esta factura es antigua, el IVA no se podrá usar en el periodo contable especificado."); }           
         }
 
         public void verificaPeriodoAnterior()
         {
             Util.S_Fechas funciones = new Util.S_Fechas();
-            if ((DateTime.Now.Subtract(funciones.getUltimoDiadelMes(DateTime.Parse("01-" + this.mes_contable + "-" + this.anio_contable)))).TotalDays > 12) { throw new Util.S_Excepcion("E", "No se puede agregar una factura para un periodo contable cerrado.\nHable con su Jefe para solucionar este problema."); }
+            if ((DateTime.Now.Subtract(funciones.getUltimoDiadelMes(DateTime.Parse("01-" + this.mes_contable + "-" + this.anio_contable)))).TotalDays > 12) { throw new S_ComprasExcepcion("E", "No se puede agregar una factura para un periodo contable cerrado.\nHable con su Jefe para solucionar este problema."); }
         }
     }
 }
