@@ -11,7 +11,7 @@ salida=$(mktemp)
 trap 'rm -f "$salida"' EXIT
 
 estado=0
-LANG=es_CL.UTF-8 LC_ALL=es_CL.UTF-8 xvfb-run -a mono "$consola" tests/bin/Debug/net48/Obj_Compras.Tests.dll "$@" | tee "$salida" || estado=$?
+LANG=es_CL.UTF-8 LC_ALL=es_CL.UTF-8 xvfb-run -a mono "$consola" tests/bin/Debug/net48/Obj_Compras.Tests.dll | tee "$salida" || estado=$?
 
 resumen=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*' "$salida" || true)
 total=$(echo "$resumen" | sed -n 's/Total: \([0-9]*\).*/\1/p')
