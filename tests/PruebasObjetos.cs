@@ -57,6 +57,7 @@ namespace Obj_Compras.Tests
             Assert.Equal("Escuela O''Higgins", despacho.Establecimiento);
             Assert.Equal(new[] { "Error: La cantidad de guías no puede tener más de 5 dígitos" },
                 Cajas.Rechaza(() => despacho.Cantidad_Guias = "123456"));
+            Assert.Equal(new[] { "Error: La cantidad no debe ser menor que cero" }, Cajas.Rechaza(() => despacho.Cantidad = "-1"));
         }
 
         [Fact]

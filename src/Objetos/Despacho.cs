@@ -49,6 +49,10 @@ namespace Obj_Compras
                     else
                         cod_despacho = codigo.ToString();
                 }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
+                }
                 catch
                 {
                     throw (new S_ComprasExcepcion("E", "El código del despacho debe ser numérico"));
@@ -124,6 +128,10 @@ namespace Obj_Compras
                         throw (new S_ComprasExcepcion("E", "El proceso no puede ser menor que cero"));
                     else
                         proceso = codigo.ToString();
+                }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
                 }
                 catch
                 {
@@ -269,7 +277,7 @@ namespace Obj_Compras
                 }
                 catch (S_ComprasExcepcion)
                 {
-                    throw new Exception("menor que cero");
+                    throw;
                 }
                 catch
                 {
@@ -299,6 +307,10 @@ namespace Obj_Compras
                         throw (new S_ComprasExcepcion("E", "La cantidad de guias no debe ser menor que cero"));
                     else
                         cant_guias = codigo.ToString();
+                }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
                 }
                 catch
                 {

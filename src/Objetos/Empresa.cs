@@ -38,6 +38,10 @@ namespace Obj_Compras
                     else
                         cod_empresa = codigo.ToString();
                 }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
+                }
                 catch
                 {
                     throw (new S_ComprasExcepcion("E", "El código de la empresa debe ser numérico y menor que 32767"));
@@ -68,6 +72,10 @@ namespace Obj_Compras
                         throw (new S_ComprasExcepcion("E", "El Rut de la empresa no puede ser menor que cero"));
                     else
                         this.rut = rut.ToString();
+                }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
                 }
                 catch
                 {

@@ -44,6 +44,10 @@ namespace Obj_Compras
                     else
                         cod_pago = codigo.ToString();
                 }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
+                }
                 catch
                 {
                     throw (new S_ComprasExcepcion("E", "El código del pago debe ser numérico"));
@@ -164,6 +168,10 @@ namespace Obj_Compras
                         throw (new S_ComprasExcepcion("E", "El monto del pago no debe ser menor que cero"));
                     else
                         this.monto = monto.ToString();
+                }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
                 }
                 catch
                 {

@@ -47,6 +47,10 @@ namespace Obj_Compras
                     else
                         cod_producto = codigo.ToString();
                 }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
+                }
                 catch
                 {
                     throw (new S_ComprasExcepcion("E", "El código del producto debe ser numérico"));
@@ -179,6 +183,10 @@ namespace Obj_Compras
                         throw (new S_ComprasExcepcion("E", "Las unidades por embalaje no pueden ser menor que uno"));
                     else
                         unidades_embalaje = value;
+                }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
                 }
                 catch
                 {
@@ -490,6 +498,10 @@ namespace Obj_Compras
                         throw (new S_ComprasExcepcion("E", "El código del producto cokkchill no puede ser menor que cero"));
                     else
                         codCookchill = codigo.ToString();
+                }
+                catch (S_ComprasExcepcion)
+                {
+                    throw;
                 }
                 catch
                 {

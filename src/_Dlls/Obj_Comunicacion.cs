@@ -35,6 +35,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El código de la orden no debe ser menor que cero"); }
                         cod_orden = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El código de la orden debe ser numérico"); }
                 }
             }

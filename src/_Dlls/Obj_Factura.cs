@@ -42,7 +42,8 @@ namespace Obj_Compras
                             throw new S_ComprasExcepcion("E", "El código de la factura no debe ser menor que cero");
                         }
                         cod_factura = val.ToString();
-                    } catch { throw new S_ComprasExcepcion("E", "El código de la factura debe ser numérico"); }
+                    } catch (S_ComprasExcepcion) { throw; }
+                    catch { throw new S_ComprasExcepcion("E", "El código de la factura debe ser numérico"); }
                 }
             }
         }
@@ -60,6 +61,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El número de la factura no debe ser menor que cero"); }
                         numero_factura = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El número de la factura debe ser numérico"); }
                 }
             }
@@ -78,6 +80,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El subtotal de la factura no debe ser menor que cero"); }
                         subtotal = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El subtotal de la factura debe ser numérico"); }
                 }
             }
@@ -96,6 +99,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El descuento de la factura no debe ser menor que cero"); }
                         descuento = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El descuento de la factura debe ser numérico"); }
                 }
             }
@@ -114,6 +118,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El I.V.A. de la factura no debe ser menor que cero"); }
                         iva = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El I.V.A. de la factura debe ser numérico"); }
                 }
             }
@@ -150,6 +155,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "Otros Impuestos Recuperables de la factura no debe ser menor que cero"); }
                         otros_impuestos_rec = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "Otros Impuestos Recuperables de la factura debe ser numérico"); }
                 }
             }
@@ -169,6 +175,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El total no puede ser menor que cero"); }
                         total = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El total debe ser numérico"); }
                 }
             }
@@ -281,6 +288,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El mes contable no debe ser menor que cero."); }
                         mes_contable = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El mes contable debe ser numérico."); }
                 }
             }
@@ -301,6 +309,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El año contable no debe ser menor que cero."); }
                         anio_contable = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El año contable debe ser numérico."); }
                 }
             }

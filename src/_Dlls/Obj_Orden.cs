@@ -41,6 +41,8 @@ namespace Obj_Compras
                             throw new S_ComprasExcepcion("E", "El código de la orden no debe ser menor que cero"); 
                         }
                         cod_orden = val.ToString();
+                    } catch (S_ComprasExcepcion) {
+                        throw;
                     } catch {
                         throw new S_ComprasExcepcion("E", "El código de la orden debe ser numérico");
                     }
@@ -112,6 +114,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El subtotal no debe ser menor que cero");}
                         subtotal = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El subtotal debe ser numérico"); }
                 }
             }
@@ -130,6 +133,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El IVA no puede ser menor que cero");}
                         iva = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El IVA debe ser numérico"); }
                 }
             }
@@ -148,6 +152,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El total no puede ser menor que cero"); }
                         total = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El total debe ser numérico"); }
                 }
             }
@@ -199,6 +204,7 @@ namespace Obj_Compras
                         if (val < new decimal(0)) { throw new S_ComprasExcepcion("E", "La cantidad no debe ser menor que cero"); }
                         cantidad = val.ToString().Replace(",",".");
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "La cantidad debe ser numérica"); }
                 }
             }
@@ -257,6 +263,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El impuesto no debe ser menor que cero"); }
                         impuesto = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El impuesto debe ser numérico"); }
                 }
             }

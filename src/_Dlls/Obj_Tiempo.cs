@@ -24,6 +24,8 @@ namespace Obj_Compras
                             throw new S_ComprasExcepcion("E", "El mes no debe ser menor que cero.");
                         }
                         mes = val.ToString();
+                    } catch (S_ComprasExcepcion) {
+                        throw;
                     } catch {
                         throw new S_ComprasExcepcion("E", "El mes debe ser numérico.");
                     }
@@ -49,6 +51,8 @@ namespace Obj_Compras
                             throw new S_ComprasExcepcion("E", "El año no debe ser menor que cero.");
                         }
                         anio = val.ToString();
+                    } catch (S_ComprasExcepcion) {
+                        throw;
                     } catch {
                         throw new S_ComprasExcepcion("E", "El año debe ser numérico.");
                     }

@@ -75,6 +75,7 @@ namespace Obj_Compras
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El monto autorizado no puede ser menor que cero"); }
                         monto = val.ToString();
                     }
+                    catch (S_ComprasExcepcion) { throw; }
                     catch { throw new S_ComprasExcepcion("E", "El monto autorizado debe ser numérico"); }
                 }
             }

@@ -46,6 +46,10 @@ namespace Obj_Compras
 
 					cod_entrega = cod.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no era numérico
@@ -104,6 +108,10 @@ namespace Obj_Compras
 					}
 					cod_guia = rut.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no es un número
@@ -137,6 +145,10 @@ namespace Obj_Compras
 					}
 					
 					cod_factura=rut.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{
@@ -264,6 +276,10 @@ namespace Obj_Compras
 					}
 						
 					this.cantidad= cantidad.ToString().Replace(",",".");
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{

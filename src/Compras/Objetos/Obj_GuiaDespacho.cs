@@ -37,6 +37,10 @@ namespace Obj_Compras
 					}
 					cod_guia = num.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no es un número
@@ -69,6 +73,10 @@ namespace Obj_Compras
 						throw new S_ComprasExcepcion("E","El subtotal de la guía de despacho no debe ser menor que cero");				
 					}
 					subtotal = Valor.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{
@@ -104,6 +112,10 @@ namespace Obj_Compras
 					}
 					this.descuento = descuento.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no es un número
@@ -136,6 +148,10 @@ namespace Obj_Compras
 						throw new S_ComprasExcepcion("E","El I.V.A. de la guía de despacho no debe ser menor que cero");				
 					}
 					this.iva = IVA.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{
@@ -171,6 +187,10 @@ namespace Obj_Compras
 					}
 					this.otros_impuestos = OtrosImpuestos.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no es un número
@@ -203,6 +223,10 @@ namespace Obj_Compras
 						throw new S_ComprasExcepcion("E","El total no puede ser menor que cero");				
 					}
 					this.total = total.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{
@@ -332,6 +356,10 @@ namespace Obj_Compras
 					}
 
 					this.rut=rut.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{

@@ -169,6 +169,10 @@ namespace Obj_Compras
 
 					rut_chofer=rut.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor no es numérico
@@ -235,6 +239,10 @@ namespace Obj_Compras
 					}
 
 					rut_destinatario=rut.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{

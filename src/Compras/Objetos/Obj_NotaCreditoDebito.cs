@@ -38,6 +38,10 @@ namespace Obj_Compras
 
 					cod_nota=codigo.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no es un número
@@ -69,6 +73,10 @@ namespace Obj_Compras
 					}
 
 					numero_nota=numero.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{
@@ -103,6 +111,10 @@ namespace Obj_Compras
 					}
 					subtotal = SubTotal.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no es un número
@@ -135,6 +147,10 @@ namespace Obj_Compras
 						throw new S_ComprasExcepcion("E","El I.V.A. de la Nota de Crédito o Débito no debe ser menor que cero");				
 					}
 					this.iva = IVA.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{
@@ -170,6 +186,10 @@ namespace Obj_Compras
 					}
 					this.otros_impuestos = OtrosImpuestos.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no es un número
@@ -204,6 +224,10 @@ namespace Obj_Compras
 					}
 					this.otros_impuestos_rec = OtrosImpuestosRec.ToString();
 				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
+				}
 				catch
 				{
 					//el valor indicado no es un número
@@ -236,6 +260,10 @@ namespace Obj_Compras
 						throw new S_ComprasExcepcion("E","El total no puede ser menor que cero");				
 					}
 					this.total = total.ToString();
+				}
+				catch (S_ComprasExcepcion)
+				{
+					throw;
 				}
 				catch
 				{

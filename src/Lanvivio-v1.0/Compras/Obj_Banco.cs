@@ -25,6 +25,10 @@ namespace Obj_Compras
                         else
                             this.cod_banco = cod.ToString();
                     }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
+                    }
                     catch
                     {
                         throw new S_ComprasExcepcion("E", "El código del banco debe ser numérico y menor que 32767");

@@ -36,6 +36,10 @@ namespace Obj_Compras
                             else
                                 this.cod_boleta = cod.ToString();
                         }
+                        catch (S_ComprasExcepcion)
+                        {
+                            throw;
+                        }
                         catch
                         {
                             throw new S_ComprasExcepcion("E", "El código de la boleta debe ser numérico");
@@ -57,6 +61,10 @@ namespace Obj_Compras
                             throw new S_ComprasExcepcion("E", "El número de la boleta no debe ser menor que cero");
                         else
                             this.numero_boleta = cod.ToString();
+                    }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
                     }
                     catch
                     {
@@ -125,6 +133,10 @@ namespace Obj_Compras
                         else
                             this.honorario_bruto = hb.ToString();
                     }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
+                    }
                     catch
                     {
                         throw new S_ComprasExcepcion("E", "El honorario bruto de la boleta debe ser numérico");
@@ -147,6 +159,10 @@ namespace Obj_Compras
                         else
                             this.retencion = ret.ToString();
                     }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
+                    }
                     catch
                     {
                         throw new S_ComprasExcepcion("E", "La retención de la boleta debe ser numérico");
@@ -168,6 +184,10 @@ namespace Obj_Compras
                             throw new S_ComprasExcepcion("E", "El total no puede ser menor que cero");
                         else
                             this.total = tot.ToString();
+                    }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
                     }
                     catch
                     {

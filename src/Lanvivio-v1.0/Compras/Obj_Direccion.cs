@@ -38,6 +38,10 @@ namespace Obj_Compras
                         else
                             this.cod_direccion = cod.ToString();
                     }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
+                    }
                     catch
                     {
                         throw new S_ComprasExcepcion("E", "El código de la dirección debe ser numérico y menor que 32767");

@@ -27,6 +27,10 @@ namespace Obj_Compras
                         else
                             this.cod_estante = cod.ToString();
                     }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
+                    }
                     catch
                     {
                         throw new S_ComprasExcepcion("E", "El código del estante debe ser numérico y menor que 32767");
@@ -62,6 +66,10 @@ namespace Obj_Compras
                             throw new S_ComprasExcepcion("E", "El código del contenedor no debe ser menor que cero");
                         else
                             this.cod_contenedor = cod.ToString();
+                    }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
                     }
                     catch
                     {

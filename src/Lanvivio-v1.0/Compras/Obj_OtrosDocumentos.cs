@@ -35,6 +35,10 @@ namespace Obj_Compras
                             else
                                 this.cod_documento = cod.ToString();
                         }
+                        catch (S_ComprasExcepcion)
+                        {
+                            throw;
+                        }
                         catch
                         {
                             throw new S_ComprasExcepcion("E", "El código del documento debe ser numérico");
@@ -56,6 +60,10 @@ namespace Obj_Compras
                             throw new S_ComprasExcepcion("E", "El número del documento no debe ser menor que cero");
                         else
                             this.numero_documento = cod.ToString();
+                    }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
                     }
                     catch
                     {

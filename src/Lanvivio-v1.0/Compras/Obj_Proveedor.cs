@@ -43,9 +43,13 @@ namespace Obj_Compras
                         else
                             this.cod_proveedor = cod.ToString();
                     }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
+                    }
                     catch
                     {
-                        throw new S_ComprasExcepcion("E", "El código del proveedor no puede estar vacío");
+                        throw new S_ComprasExcepcion("E", "El código del proveedor debe ser numérico");
                     }
             }
         }
@@ -143,6 +147,10 @@ namespace Obj_Compras
                                     throw new S_ComprasExcepcion("E", "El rut del proveedor no puede ser menor que cero");
                                 else
                                     this.rut = rut.ToString();
+                            }
+                            catch (S_ComprasExcepcion)
+                            {
+                                throw;
                             }
                             catch
                             {
@@ -281,6 +289,10 @@ namespace Obj_Compras
                         else
                             this.calificacion = c.ToString();
                     }
+                    catch (S_ComprasExcepcion)
+                    {
+                        throw;
+                    }
                     catch
                     {
                         throw new S_ComprasExcepcion("E", "La calificación debe ser numérica");
@@ -330,6 +342,10 @@ namespace Obj_Compras
                                 throw new S_ComprasExcepcion("E", "El código de la dirección alternativa debe ser mayor que cero");
                             else
                                 this.cod_direccion_alternativa = cod.ToString();
+                        }
+                        catch (S_ComprasExcepcion)
+                        {
+                            throw;
                         }
                         catch
                         {
