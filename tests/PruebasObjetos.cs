@@ -45,6 +45,7 @@ namespace Obj_Compras.Tests
         public void Despacho()
         {
             var despacho = new Obj_Despacho();
+            Assert.Null(despacho.Ruta);
             despacho.Fecha = "11-03-2026";
             despacho.Ruta = "norte";
             despacho.Cantidad = "2.25";

@@ -144,7 +144,7 @@ namespace Obj_Compras
         {
             get
             {
-                return ruta.ToUpper();
+                return ruta == null ? null : ruta.ToUpper();
             }
             set
             {

@@ -16,15 +16,17 @@ namespace Obj_Compras
                 { throw new S_ComprasExcepcion("E", "El código de la comuna no puede estar vacío"); }
                 else
                 {
-                    try { cod_comuna = Int16.Parse(value).ToString(); }
+                    Int16 cod;
+                    try { cod = Int16.Parse(value); }
                     catch { throw new S_ComprasExcepcion("E", "El código de la comuna debe ser numérico y menor que 32767"); }
-                    if (Int16.Parse(value) < 0) { throw new S_ComprasExcepcion("E", "El código debe ser mayor que cero"); }
+                    if (cod < 0) { throw new S_ComprasExcepcion("E", "El código debe ser mayor que cero"); }
+                    cod_comuna = cod.ToString();
                 }
             }
         }
         public String Comuna
         {
-            get { return comuna.ToUpper(); }
+            get { return comuna == null ? null : comuna.ToUpper(); }
             set
             {
                 if (value == null || value.Equals("")) { throw new S_ComprasExcepcion("E", "La comuna no debe estar vacía"); }

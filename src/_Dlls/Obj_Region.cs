@@ -16,15 +16,17 @@ namespace Obj_Compras
                 { throw new S_ComprasExcepcion("E", "El código de la región no puede estar vacío"); }
                 else
                 {
-                    try { cod_region = Int16.Parse(value).ToString(); }
+                    Int16 cod;
+                    try { cod = Int16.Parse(value); }
                     catch { throw new S_ComprasExcepcion("E", "El código de la región debe ser numérico y menor que 32767"); }
-                    if (Int16.Parse(value) < 0) { throw new S_ComprasExcepcion("E", "El código debe ser mayor que cero"); }
+                    if (cod < 0) { throw new S_ComprasExcepcion("E", "El código debe ser mayor que cero"); }
+                    cod_region = cod.ToString();
                 }
             }
         }
         public String Region
         {
-            get { return region.ToUpper(); }
+            get { return region == null ? null : region.ToUpper(); }
             set
             {
                 if (value == null || value.Equals("")) { throw new S_ComprasExcepcion("E", "La región no debe estar vacía"); }
