@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using Xunit;
 
 namespace Obj_Compras.Tests
@@ -86,6 +88,21 @@ namespace Obj_Compras.Tests
             Assert.Empty(Cajas.Mostradas(orden.validarFechas));
             Assert.Equal(new[] { "Error: El precio unitario no puede tener más de 2 decimales" },
                 Cajas.Rechaza(() => orden.Precio_Unitario = "12,345"));
+
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                orden.Fecha_Compra = "01-03-2026";
+                orden.Fecha_Pago = "28-02-2026";
+                orden.Cantidad = "12.5";
+                Assert.Equal("12.5", orden.Cantidad);
+                Assert.Equal(new[] { "Error: La fecha de pago no puede ser menor que la fecha de compra" }, Cajas.Rechaza(orden.validarFechas));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
 
         [Fact]

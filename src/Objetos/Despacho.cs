@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Obj_Compras
 {
@@ -267,7 +268,7 @@ namespace Obj_Compras
                     throw (new S_ComprasExcepcion("E", "La cantidad es muy larga\nFormato: 00000000,00"));
                 try
                 {
-                    decimal cantidad = decimal.Parse(value);
+                    decimal cantidad = decimal.Parse(value, new CultureInfo("es-CL"));
                     if (cantidad < 0)
                     {
                         throw (new S_ComprasExcepcion("E", "La cantidad no debe ser menor que cero"));

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Obj_Compras
 {
@@ -227,7 +228,7 @@ namespace Obj_Compras
                 }
                 try
                 {
-                    merma = double.Parse(value).ToString().Replace(",", ".");
+                    merma = double.Parse(value, new CultureInfo("es-CL")).ToString().Replace(",", ".");
                 }
                 catch (FormatException)
                 {
@@ -265,7 +266,7 @@ namespace Obj_Compras
                     throw (new S_ComprasExcepcion("E", "El tamaño del producto es muy largo\nFormato: 00000000,00"));
                 try
                 {
-                    tamano = double.Parse(value).ToString().Replace(",", ".");
+                    tamano = double.Parse(value, new CultureInfo("es-CL")).ToString().Replace(",", ".");
                 }
                 catch (FormatException)
                 {
@@ -345,7 +346,7 @@ namespace Obj_Compras
                     throw (new S_ComprasExcepcion("E", "El impuesto del producto es muy largo\nFormato: 000,00"));
                 try
                 {
-                    impuesto = decimal.Parse(value).ToString().Replace(",", ".");
+                    impuesto = decimal.Parse(value, new CultureInfo("es-CL")).ToString().Replace(",", ".");
                 }
                 catch (FormatException)
                 {
@@ -396,7 +397,7 @@ namespace Obj_Compras
                     throw (new S_ComprasExcepcion("E", "El peso bruto del producto es muy largo\nFormato: 00000000,00"));
                 try
                 {
-                    peso_bruto = double.Parse(value).ToString().Replace(",", ".");
+                    peso_bruto = double.Parse(value, new CultureInfo("es-CL")).ToString().Replace(",", ".");
                 }
                 catch (FormatException)
                 {
@@ -435,7 +436,7 @@ namespace Obj_Compras
                     throw (new S_ComprasExcepcion("E", "El precio unitario es muy largo\nFormato: 00000000,00"));
                 try
                 {
-                    precio = decimal.Parse(value).ToString().Replace(",", ".");
+                    precio = decimal.Parse(value, new CultureInfo("es-CL")).ToString().Replace(",", ".");
                 }
                 catch (FormatException)
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Obj_Compras
 {
@@ -200,7 +201,7 @@ namespace Obj_Compras
                 {
                     try
                     {
-                        decimal val = Decimal.Parse(value);
+                        decimal val = Decimal.Parse(value, new CultureInfo("es-CL"));
                         if (val < new decimal(0)) { throw new S_ComprasExcepcion("E", "La cantidad no debe ser menor que cero"); }
                         cantidad = val.ToString().Replace(",",".");
                     }
@@ -223,7 +224,7 @@ namespace Obj_Compras
                 {
                     try
                     {                        
-                        precio_unitario = Double.Parse(value).ToString().Replace(",", ".");                       
+                        precio_unitario = Double.Parse(value, new CultureInfo("es-CL")).ToString().Replace(",", ".");                       
                     }
                     catch(FormatException) { throw new S_ComprasExcepcion("E", "El precio unitario debe ser numérico"); }
                 }
@@ -243,7 +244,7 @@ namespace Obj_Compras
                 {
                     try
                     {
-                        total_unitario = Double.Parse(value).ToString().Replace(",", ".");
+                        total_unitario = Double.Parse(value, new CultureInfo("es-CL")).ToString().Replace(",", ".");
                     }
                     catch (FormatException) { throw new S_ComprasExcepcion("E", "El total unitario debe ser numérico"); }
                 }
@@ -293,9 +294,9 @@ namespace Obj_Compras
 
         public void validarFechas()
         {
-            DateTime fechaDeCompra = DateTime.ParseExact(this.fecha_compra, "dd-MM-yyyy", null);
-            DateTime fechaDePago = DateTime.ParseExact(this.fecha_pago, "dd-MM-yyyy", null);
-            DateTime fechaDeEntrega = DateTime.ParseExact(this.fecha_entrega, "dd-MM-yyyy", null);
+            DateTime fechaDeCompra = DateTime.Parse(this.fecha_compra);
+            DateTime fechaDePago = DateTime.Parse(this.fecha_pago);
+            DateTime fechaDeEntrega = DateTime.Parse(this.fecha_entrega);
             if(fechaDePago < fechaDeCompra)
             {throw new S_ComprasExcepcion("E", "La fecha de pago no puede ser menor que la fecha de compra");}
             if(fechaDeEntrega < fechaDeCompra)

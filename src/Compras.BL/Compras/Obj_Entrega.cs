@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Util;
 
@@ -268,7 +269,7 @@ namespace Obj_Compras
 
 				try
 				{
-					decimal cantidad= decimal.Parse(value);
+					decimal cantidad= decimal.Parse(value, new CultureInfo("es-CL"));
 
 					if(cantidad<0)
 					{

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Util;
 
 namespace Obj_Compras
@@ -96,7 +97,7 @@ namespace Obj_Compras
 				try
 				{
 					//verifica que sea un valor numérico y lo guarda con punto decimal
-					factor = double.Parse(value).ToString().Replace(",",".");
+					factor = double.Parse(value, new CultureInfo("es-CL")).ToString().Replace(",",".");
 				}
 				catch(FormatException)
 				{
