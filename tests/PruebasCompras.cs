@@ -47,6 +47,9 @@ namespace Obj_Compras.Tests
             mercaderia.DV_Chofer = "1";
             Assert.Equal(new[] { "Error: El Rut del destinatario es incorrecto" }, Cajas.Rechaza(mercaderia.ValidarRutDestinatario));
             Assert.Equal(new[] { "Error: El Rut del chofer es incorrecto" }, Cajas.Rechaza(mercaderia.ValidarRutChofer));
+            mercaderia.Rut_Destinatario = "null";
+            mercaderia.DV_Destinatario = "null";
+            Assert.Empty(Cajas.Mostradas(mercaderia.ValidarRutDestinatario));
         }
 
         [Fact]

@@ -286,7 +286,7 @@ namespace Obj_Compras
 		/// </summary>
 		public void ValidarRutDestinatario()
 		{
-			if(rut_destinatario!=null)
+			if(rut_destinatario!=null && !rut_destinatario.Equals("null"))
 			{
 				//validar rut del destinatario
 				S_Rut Rut= new S_Rut();
