@@ -286,6 +286,7 @@ namespace Obj_Compras
                     {
                         Int16 val = Int16.Parse(value);
                         if (val < 0) { throw new S_ComprasExcepcion("E", "El mes contable no debe ser menor que cero."); }
+                        if (val < 1 || val > 12) { throw new S_ComprasExcepcion("E", "El mes contable debe estar entre 1 y 12."); }
                         mes_contable = val.ToString();
                     }
                     catch (S_ComprasExcepcion) { throw; }

@@ -23,6 +23,9 @@ namespace Obj_Compras
                         if (val < 0) {
                             throw new S_ComprasExcepcion("E", "El mes no debe ser menor que cero.");
                         }
+                        if (val < 1 || val > 12) {
+                            throw new S_ComprasExcepcion("E", "El mes debe estar entre 1 y 12.");
+                        }
                         mes = val.ToString();
                     } catch (S_ComprasExcepcion) {
                         throw;
