@@ -13,7 +13,7 @@ namespace Obj_Compras
 		/// </summary>
 		/// <param name="tipo">Tipo de mensaje: E=Error, I=Información y A=Advertencia</param>
 		/// <param name="mensaje">Mensaje a desplegar</param>
-		public S_ComprasExcepcion(string tipo, string mensaje)
+		public S_ComprasExcepcion(string tipo, string mensaje):base(mensaje)
 		{
 			//mostrar msg.
 			Mensaje(tipo,mensaje,"");
@@ -26,7 +26,7 @@ namespace Obj_Compras
 		/// <param name="tipo">Tipo de mensaje: E=Error, I=Información y A=Advertencia</param>
 		/// <param name="mensaje">Mensaje a desplegar</param>
 		/// <param name="titulo">Texto que aparecerá en la barra de título del mensaje</param>
-		public S_ComprasExcepcion(string tipo, string mensaje, string titulo)
+		public S_ComprasExcepcion(string tipo, string mensaje, string titulo):base(mensaje)
 		{
 			//mostrar msg.
 			Mensaje(tipo,mensaje,titulo);
