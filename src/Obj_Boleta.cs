@@ -86,7 +86,7 @@ namespace Obj_Compras
                     else 
                         try
                         {
-                            DateTime fecha = Convert.ToDateTime(DateTime.ParseExact(value, "dd-MM-yyyy", null));
+                            DateTime fecha = DateTime.ParseExact(value, "dd-MM-yyyy", null);
                             this.fecha_boleta = fecha.ToShortDateString();
                         }
                         catch
@@ -108,7 +108,7 @@ namespace Obj_Compras
                     else
                         try
                         {
-                            DateTime fecha = Convert.ToDateTime(DateTime.ParseExact(value, "dd-MM-yyyy", null));
+                            DateTime fecha = DateTime.ParseExact(value, "dd-MM-yyyy", null);
                             this.fecha_recepcion = fecha.ToShortDateString();
                         }
                         catch

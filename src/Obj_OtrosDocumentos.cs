@@ -83,7 +83,7 @@ namespace Obj_Compras
                 else
                     try
                     {
-                        DateTime fecha = Convert.ToDateTime(DateTime.ParseExact(value, "dd-MM-yyyy", null));
+                        DateTime fecha = DateTime.ParseExact(value, "dd-MM-yyyy", null);
                         this.fecha_documento = fecha.ToShortDateString();
                     }
                     catch
@@ -104,7 +104,7 @@ namespace Obj_Compras
                 else
                     try
                     {
-                        DateTime fecha = Convert.ToDateTime(DateTime.ParseExact(value, "dd-MM-yyyy", null));
+                        DateTime fecha = DateTime.ParseExact(value, "dd-MM-yyyy", null);
                         this.fecha_recepcion = fecha.ToShortDateString();
                     }
                     catch
