@@ -102,12 +102,12 @@ namespace Obj_Compras
 				//cod_guia debe ser numérico y entero
 				try
 				{
-					int rut = int.Parse(value);
-					if(rut<0)
+					int cod = int.Parse(value);
+					if(cod<0)
 					{
 						throw new S_ComprasExcepcion("E","El número de la Guia no debe ser menor que cero");				
 					}
-					cod_guia = rut.ToString();
+					cod_guia = cod.ToString();
 				}
 				catch (S_ComprasExcepcion)
 				{
@@ -139,13 +139,13 @@ namespace Obj_Compras
 				//cod_factura debe ser numérico y entero
 				try
 				{
-					int rut = int.Parse(value);
-					if(rut<0)
+					int cod = int.Parse(value);
+					if(cod<0)
 					{
 						throw new S_ComprasExcepcion("E","El número de la Factura no debe ser menor que cero");				
 					}
 					
-					cod_factura=rut.ToString();
+					cod_factura=cod.ToString();
 				}
 				catch (S_ComprasExcepcion)
 				{
