@@ -18,12 +18,12 @@ namespace Obj_Compras
         private string cant_guias;
         private string motivo;
         private string solicitado_por;
-        private string DESTINATARIO;
-        private string COMUNA_DESTINATARIO;
-        private string RUT_DESTINATARIO;
-        private string CHOFER;
-        private string RUT_CHOFER;
-        private string PATENTE;
+        private string destinatario;
+        private string comuna_destinatario;
+        private string rut_destinatario;
+        private string chofer;
+        private string rut_chofer;
+        private string patente;
 
         public string Cod_Despacho
         {
@@ -366,20 +366,20 @@ namespace Obj_Compras
         {
             get
             {
-                return DESTINATARIO;
+                return destinatario;
             }
             set
             {
                 if ((value == null) ||value.Equals(""))
                 {
-                    DESTINATARIO = "null";
+                    destinatario = "null";
                     return;
                 }
                 if (value.Length > 100)
                 {
                     throw (new S_ComprasExcepcion("E", "El destinatario no debe tener más de 100 carácteres"));
                 }
-                DESTINATARIO = value.Replace("'", "''");
+                destinatario = value.Replace("'", "''");
             }
         }
 
@@ -387,20 +387,20 @@ namespace Obj_Compras
         {
             get
             {
-                return COMUNA_DESTINATARIO;
+                return comuna_destinatario;
             }
             set
             {
                 if ((value == null) ||value.Equals(""))
                 {
-                    COMUNA_DESTINATARIO = "null";
+                    comuna_destinatario = "null";
                     return;
                 }
                 if (value.Length > 50)
                 {
                     throw (new S_ComprasExcepcion("E", "La comuna del destinatario no debe tener más de 50 carácteres"));
                 }
-                COMUNA_DESTINATARIO = value.Replace("'", "''");
+                comuna_destinatario = value.Replace("'", "''");
             }
         }
         
@@ -408,20 +408,20 @@ namespace Obj_Compras
         {
             get
             {
-                return RUT_DESTINATARIO;
+                return rut_destinatario;
             }
             set
             {
                 if ((value == null) ||value.Equals(""))
                 {
-                    RUT_DESTINATARIO = "null";
+                    rut_destinatario = "null";
                     return;
                 }
                 if (value.Length > 20)
                 {
                     throw (new S_ComprasExcepcion("E", "El rut destinatario no debe tener más de 20 carácteres"));
                 }
-                RUT_DESTINATARIO = value.Replace("'", "''");
+                rut_destinatario = value.Replace("'", "''");
             }
         }   
 
@@ -429,20 +429,20 @@ namespace Obj_Compras
         {
             get
             {
-                return CHOFER;
+                return chofer;
             }
             set
             {
                 if ((value == null) ||value.Equals(""))
                 {
-                    CHOFER = "null";
+                    chofer = "null";
                     return;
                 }
                 if (value.Length > 100)
                 {
                     throw (new S_ComprasExcepcion("E", "El chofer no debe tener más de 100 carácteres"));
                 }
-                CHOFER = value.Replace("'", "''");
+                chofer = value.Replace("'", "''");
             }
         }
         
@@ -450,20 +450,20 @@ namespace Obj_Compras
         {
             get
             {
-                return RUT_CHOFER;
+                return rut_chofer;
             }
             set
             {
                 if ((value == null) ||value.Equals(""))
                 {
-                    RUT_CHOFER = "null";
+                    rut_chofer = "null";
                     return;
                 }
                 if (value.Length > 20)
                 {
                     throw (new S_ComprasExcepcion("E", "El rut del chofer no debe tener más de 20 carácteres"));
                 }
-                RUT_CHOFER = value.Replace("'", "''");
+                rut_chofer = value.Replace("'", "''");
             }
         }
         
@@ -471,20 +471,20 @@ namespace Obj_Compras
         {
             get
             {
-                return PATENTE;
+                return patente;
             }
             set
             {
                 if ((value == null) ||value.Equals(""))
                 {
-                    PATENTE = "null";
+                    patente = "null";
                     return;
                 }
                 if (value.Length > 20)
                 {
                     throw (new S_ComprasExcepcion("E", "La patente no debe tener más de 20 carácteres"));
                 }
-                PATENTE = value.Replace("'", "''");
+                patente = value.Replace("'", "''");
             }
         }
     }

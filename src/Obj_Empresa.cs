@@ -16,7 +16,7 @@ namespace Obj_Compras
         private string comuna;
         private byte[] logo;
         private bool vigente;
-        private Object RUT_COMPLETO; 
+        private Object rut_completo; 
 
         public string Cod_Empresa
         {
@@ -108,27 +108,27 @@ namespace Obj_Compras
         {
             get
             {
-                if (RUT_COMPLETO == null)
+                if (rut_completo == null)
                     return DBNull.Value;
                 else
-                    return RUT_COMPLETO;
+                    return rut_completo;
             }
             set
             {
                 int LARGO_MAXIMO = 50;
                 if (value == null)
                 {
-                    RUT_COMPLETO = DBNull.Value;
+                    rut_completo = DBNull.Value;
                     return;
                 }
                 if (value.Equals("null") | value== DBNull.Value)
                 {
-                    RUT_COMPLETO = DBNull.Value;
+                    rut_completo = DBNull.Value;
                     return;
                 }
                 if (value.Equals(""))
                 {
-                    RUT_COMPLETO = DBNull.Value;
+                    rut_completo = DBNull.Value;
                     return;
                 }
                 if (value.ToString().Length > LARGO_MAXIMO)
@@ -137,7 +137,7 @@ namespace Obj_Compras
                 }
                 else
                 {
-                    RUT_COMPLETO = value.ToString().Trim();
+                    rut_completo = value.ToString().Trim();
                 }
             }
         }
