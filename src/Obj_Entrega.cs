@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using System.Windows.Forms;
-using Util;
 
 namespace Obj_Compras
 {

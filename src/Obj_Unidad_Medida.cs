@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using Util;
 
 namespace Obj_Compras
 {
